@@ -1,0 +1,36 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+/// <summary>
+/// Keeps a static handle and loads an interstitial ad on request; showing it happens elsewhere.
+/// </summary>
+public class NewBehaviourScript : MonoBehaviour {
+
+	public static NewBehaviourScript ref_NewBehaviourScript;
+	
+	private InterstitialAd interstitial;
+
+	public void Awake()
+	{
+		ref_NewBehaviourScript = this;
+	}
+
+	public void RequestInterstitial()
+	{
+		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+		// Each call replaces the previous ad object.
+		interstitial = new InterstitialAd (adUnitId);
+		AdRequest request = new AdRequest.Builder ().Build ();
+		interstitial.LoadAd (request);
+
+	}
+
+
+
+
+	// Use this for initialization
+	void Start () 
+	{
+
+	}
+}
