@@ -35,11 +35,12 @@ public class OptionsOpen : MonoBehaviour {
 			SoundValueChangeCheck();
 		});
 
-		// These reads discard their results, so the buttons' starting state comes from the scene,
-		// not from saved settings.
-		PlayerPrefs.GetString ("On_Off_Button");
+		// The saved settings pick the button shown of each pair; with none saved, On and 1 show.
+		OffButton.SetActive (PlayerPrefs.GetString ("On_Off_Button") == "Off");
+		OnButton.SetActive (!OffButton.activeSelf);
 
-		PlayerPrefs.GetInt ("Camera");
+		TwoCameraButton.SetActive (PlayerPrefs.GetInt ("Camera") == 3);
+		OneCameraButton.SetActive (!TwoCameraButton.activeSelf);
 
 	}
 

@@ -318,6 +318,7 @@ public class VehicleBuyScript : MonoBehaviour {
 
 				ref_VehicleBuyScript.w = 1;
 				PlayerPrefs.SetInt ("TheBMXPurchse", ref_VehicleBuyScript.w);
+				PlayerPrefs.SetInt (HoverBoardButtonId + IsBoughtPlayerPrefsPostfix, 1);
 
 				ref_VehicleBuyScript.PlayerVehicle = PersonController.PlayerVehicle.HoverBoard;
 				PlayerPrefs.SetInt (PlayerVehicleKey, 1);
@@ -361,6 +362,7 @@ public class VehicleBuyScript : MonoBehaviour {
 
 				ref_VehicleBuyScript.x = 1;
 				PlayerPrefs.SetInt ("TheCapePurchse", ref_VehicleBuyScript.x);
+				PlayerPrefs.SetInt (StolenCapeButtonId + IsBoughtPlayerPrefsPostfix, 1);
 				ref_VehicleBuyScript.PlayerVehicle = PersonController.PlayerVehicle.StolenCape;
 				PlayerPrefs.SetInt (PlayerVehicleKey, 2);
 				PlayerPrefs.GetInt (PlayerVehicleKey);
@@ -400,6 +402,7 @@ public class VehicleBuyScript : MonoBehaviour {
 
 				ref_VehicleBuyScript.y = 1;
 				PlayerPrefs.SetInt ("TheUFOPurchse", ref_VehicleBuyScript.y);
+				PlayerPrefs.SetInt (UFOFromPlutoButtonId + IsBoughtPlayerPrefsPostfix, 1);
 
 				ref_VehicleBuyScript.PlayerVehicle = PersonController.PlayerVehicle.UFOFromPluto;
 				PlayerPrefs.SetInt (PlayerVehicleKey, 3);

@@ -1,0 +1,18 @@
+// Stand-in for Unity's Component: a part of a GameObject.
+namespace UnityEngine
+{
+	public class Component
+	{
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform
+		{
+			get { return gameObject.transform; }
+		}
+
+		public T GetComponent<T>() where T : Component
+		{
+			return gameObject.GetComponent<T>();
+		}
+	}
+}
