@@ -4,7 +4,7 @@ using Xunit;
 
 public class GameTests
 {
-	static MainUI_Controller Screen => Play.Script<MainUI_Controller>();
+	static MainUI_Controller Hud => Play.Script<MainUI_Controller>();
 
 	static void Figures(int score, int multiplier, int gems, int distance)
 	{
@@ -26,14 +26,14 @@ public class GameTests
 		Assert.Equal(new[] { "250", "3x", "12" }, new[] { "Score_Text", "Mul_Text", "Bottle_Text" }.Select(Play.Label));
 		Assert.True(AudioController.Instance.Music.isPlaying);
 
-		Screen.Go_To_PauseButton();
+		Hud.Go_To_PauseButton();
 		Figures(250, 3, 12, 800);
 		Assert.Equal("Pause_Panel", Shown());
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(new[] { "250", "800m", "12", "3x" }, new[] { "PScore_Text", "PDistance_Text", "PGems_Text", "PMul_Text" }.Select(Play.Label));
 		Assert.False(AudioController.Instance.Music.isPlaying);
 
-		Screen.Go_To_ResumeButton();
+		Hud.Go_To_ResumeButton();
 		Engine.Frame();
 		Assert.Equal("InMain_Panel", Shown());
 		Assert.Equal(1, Time.timeScale);
@@ -45,9 +45,9 @@ public class GameTests
 	{
 		Play.Fresh(1);
 		PersonController.PersonView = PersonController.ViewType.Player1View;
-		Screen.Go_To_CameraButton();
+		Hud.Go_To_CameraButton();
 		Assert.Equal(PersonController.ViewType.Player3View, PersonController.PersonView);
-		Screen.Go_To_CameraButton();
+		Hud.Go_To_CameraButton();
 		Assert.Equal(PersonController.ViewType.Player1View, PersonController.PersonView);
 	}
 
@@ -55,23 +55,23 @@ public class GameTests
 	public void GameOverShowsTheFinalFiguresAndStopsTheMusic()
 	{
 		Play.Fresh(1);
-		Screen.GameOver_Panel.SetActive(true);
+		Hud.GameOver_Panel.SetActive(true);
 		Figures(90, 2, 4, 300);
 		Assert.Equal("GameOver_Panel", Shown());
 		Assert.Equal(new[] { "90", "300m", "4", "2x" }, new[] { "GScore_Text", "Distance_Text", "Gems_Text", "Multi_Text" }.Select(Play.Label));
 		Assert.False(AudioController.Instance.Music.isPlaying);
-		Assert.True(Screen.CameraRootationOff);
+		Assert.True(Hud.CameraRootationOff);
 	}
 
 	[Fact]
 	public void PlayAgainAndNewGameRestartTheRunMainMenuAndEscapeLeaveForTheMenu()
 	{
 		foreach (var (press, scene) in new (System.Action, int)[] {
-			(() => Screen.Go_To_PlayAgain(), 1), (() => Screen.Go_To_NewGameButton(), 1), (() => Screen.Go_To_MainMenu(), 0),
-			(() => Screen.Go_To_PauseMainMenu(), 0), (() => Engine.PressKey(KeyCode.Escape), 0) })
+			(() => Hud.Go_To_PlayAgain(), 1), (() => Hud.Go_To_NewGameButton(), 1), (() => Hud.Go_To_MainMenu(), 0),
+			(() => Hud.Go_To_PauseMainMenu(), 0), (() => Engine.PressKey(KeyCode.Escape), 0) })
 		{
 			Play.Fresh(1);
-			MainUI_Controller before = Screen;
+			MainUI_Controller before = Hud;
 			GameController.Pause();
 			press();
 			Assert.True(Engine.Frame());
