@@ -15,20 +15,17 @@ namespace UnityEngine
 
 		public static int GetInt(string key, int defaultValue = 0)
 		{
-			object value;
-			return Values.TryGetValue(key, out value) && value is int ? (int)value : defaultValue;
+			return Get(key, defaultValue);
 		}
 
 		public static float GetFloat(string key, float defaultValue = 0)
 		{
-			object value;
-			return Values.TryGetValue(key, out value) && value is float ? (float)value : defaultValue;
+			return Get(key, defaultValue);
 		}
 
 		public static string GetString(string key, string defaultValue = "")
 		{
-			object value;
-			return Values.TryGetValue(key, out value) && value is string ? (string)value : defaultValue;
+			return Get(key, defaultValue);
 		}
 
 		public static void SetInt(string key, int value)
@@ -60,6 +57,13 @@ namespace UnityEngine
 					values = File.Exists(FileName) ? File.ReadAllLines(FileName).Select(line => line.Split('\t', 3)).ToDictionary(part => part[1], part => Read(part[0], part[2])) : new Dictionary<string, object>();
 				return values;
 			}
+		}
+
+		/// <summary>The saved value where it is of the type asked for, else the default, as in Unity.</summary>
+		static T Get<T>(string key, T defaultValue)
+		{
+			object value;
+			return Values.TryGetValue(key, out value) && value is T ? (T)value : defaultValue;
 		}
 
 		static object Read(string type, string text)
