@@ -18,7 +18,9 @@ public class NewBehaviourScript : MonoBehaviour {
 	public void RequestInterstitial()
 	{
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
-		// Each call replaces the previous ad object.
+		// Each call replaces the previous ad object, which is destroyed first.
+		if (interstitial != null)
+			interstitial.Destroy ();
 		interstitial = new InterstitialAd (adUnitId);
 		AdRequest request = new AdRequest.Builder ().Build ();
 		interstitial.LoadAd (request);

@@ -1,5 +1,5 @@
 // Stand-in for the ads SDK's BannerView: nothing goes to a network; each request is logged with
-// its ad unit, size and position.
+// its ad unit, size and position, and so is each destroyed banner.
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -20,6 +20,11 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request)
 		{
 			Debug.Log("Banner requested: " + adUnitId + ", " + adSize.Width + "x" + adSize.Height + ", " + position);
+		}
+
+		public void Destroy()
+		{
+			Debug.Log("Banner destroyed: " + adUnitId);
 		}
 	}
 }

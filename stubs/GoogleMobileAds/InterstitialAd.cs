@@ -1,5 +1,5 @@
 // Stand-in for the ads SDK's InterstitialAd: nothing goes to a network; each request is logged
-// with its ad unit.
+// with its ad unit, and so is each destroyed ad.
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -16,6 +16,11 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request)
 		{
 			Debug.Log("Interstitial requested: " + adUnitId);
+		}
+
+		public void Destroy()
+		{
+			Debug.Log("Interstitial destroyed: " + adUnitId);
 		}
 	}
 }

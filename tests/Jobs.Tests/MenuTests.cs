@@ -182,6 +182,10 @@ public class MenuTests
 	{
 		Play.Fresh(0);
 		Assert.Contains(Engine.TakeLog(), l => l.StartsWith("Banner requested") && l.EndsWith("320x50, Bottom"));
+		Play.Open(0);
+		// A reload replaces the banner shown before rather than adding one.
+		Assert.Equal(new[] { "Banner destroyed", "Banner requested" },
+			Engine.TakeLog().Where(l => l.StartsWith("Banner")).Select(l => l.Substring(0, l.IndexOf(':'))));
 		Play.Script<NewBehaviourScript>().RequestInterstitial();
 		Assert.Contains(Engine.TakeLog(), l => l.StartsWith("Interstitial requested"));
 	}
