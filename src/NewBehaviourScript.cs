@@ -8,7 +8,8 @@ public class NewBehaviourScript : MonoBehaviour {
 
 	public static NewBehaviourScript ref_NewBehaviourScript;
 	
-	private InterstitialAd interstitial;
+	// Static, so that a request after a scene reload still finds the ad it replaces.
+	private static InterstitialAd interstitial;
 
 	public void Awake()
 	{
